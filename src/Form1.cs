@@ -9,6 +9,10 @@ namespace GdiplusHatchesToSkia
 {
     public partial class Form1 : Form
     {
+        private const int _matrixSize = 8;
+        private const int _padding = 20;
+        private const int _previewScale = 10;
+
         private readonly Stopwatch _timer = new();
 
         private List<SKPoint> _currentPattern = GetHatchPattern(HatchStyle.Horizontal, false);
