@@ -56,7 +56,7 @@ namespace GdiplusHatchesToSkia
             this.tlpMain.Controls.Add(this.lblSkiaTime, 1, 2);
             this.tlpMain.Controls.Add(this.lstHatches, 2, 3);
             this.tlpMain.Controls.Add(this.pnlPreview, 2, 4);
-            this.tlpMain.Controls.Add(this.pnlGdiplus, 0, 4);
+            this.tlpMain.Controls.Add(this.pnlGdiplus, 0, 3);
             this.tlpMain.Controls.Add(this.cnvSkiaSharp, 1, 3);
             this.tlpMain.Controls.Add(this.skgSkiaSharp, 1, 3);
             this.tlpMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -125,13 +125,11 @@ namespace GdiplusHatchesToSkia
             this.lstHatches.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tlpMain.SetColumnSpan(this.lstHatches, 2);
             this.lstHatches.FormattingEnabled = true;
             this.lstHatches.ItemHeight = 15;
             this.lstHatches.Location = new System.Drawing.Point(12, 88);
             this.lstHatches.Margin = new System.Windows.Forms.Padding(3, 3, 3, 12);
             this.lstHatches.Name = "lstHatches";
-            this.tlpMain.SetRowSpan(this.lstHatches, 2);
             this.lstHatches.Size = new System.Drawing.Size(639, 563);
             this.lstHatches.TabIndex = 3;
             this.lstHatches.SelectedIndexChanged += new System.EventHandler(this.RebuildPreviews);
@@ -148,8 +146,13 @@ namespace GdiplusHatchesToSkia
             // 
             // pnlGdiplus
             // 
+            this.pnlGdiplus.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.pnlGdiplus.Location = new System.Drawing.Point(12, 667);
+            this.pnlGdiplus.Margin = new System.Windows.Forms.Padding(3, 3, 3, 12);
             this.pnlGdiplus.Name = "pnlGdiplus";
+            this.tlpMain.SetRowSpan(this.pnlGdiplus, 2);
             this.pnlGdiplus.Size = new System.Drawing.Size(0, 0);
             this.pnlGdiplus.TabIndex = 2;
             this.pnlGdiplus.Paint += new System.Windows.Forms.PaintEventHandler(this.Gdiplus_Paint);
@@ -160,7 +163,6 @@ namespace GdiplusHatchesToSkia
             this.cnvSkiaSharp.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tlpMain.SetColumnSpan(this.cnvSkiaSharp, 2);
             this.cnvSkiaSharp.ForeColor = System.Drawing.SystemColors.ControlText;
             this.cnvSkiaSharp.Location = new System.Drawing.Point(657, 88);
             this.cnvSkiaSharp.Margin = new System.Windows.Forms.Padding(3, 3, 3, 12);
@@ -176,7 +178,6 @@ namespace GdiplusHatchesToSkia
             this.skgSkiaSharp.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tlpMain.SetColumnSpan(this.skgSkiaSharp, 2);
             this.skgSkiaSharp.Location = new System.Drawing.Point(657, 88);
             this.skgSkiaSharp.Margin = new System.Windows.Forms.Padding(3, 3, 3, 12);
             this.skgSkiaSharp.Name = "skgSkiaSharp";

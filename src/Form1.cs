@@ -20,6 +20,7 @@ namespace GdiplusHatchesToSkia
         public Form1()
         {
             InitializeComponent();
+            UseOpenGL_CheckedChanged(this, EventArgs.Empty);
 
             // The list index must equal the enum value, because RebuildPreviews and Gdiplus_Paint
             // cast SelectedIndex back to HatchStyle; this holds only while the styles from
