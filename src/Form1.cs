@@ -102,11 +102,13 @@ namespace GdiplusHatchesToSkia
                 tg.FillRectangle(b, r);
             }
 
-            // For the three diagonal styles, the pixel value treated as foreground differs from
-            // pure black; only pixels exactly equal to match become points.
-            var match = hatch == HatchStyle.ForwardDiagonal ||
-                        hatch == HatchStyle.BackwardDiagonal ||
-                        hatch == HatchStyle.DiagonalCross
+            // For the three diagonal styles, the pixels of the black hatch line differ from pure
+            // black; an inverted tile has no black line, so its pure black background is matched
+            // as for every other style. Only pixels exactly equal to match become points.
+            var match = !inverted &&
+                        (hatch == HatchStyle.ForwardDiagonal ||
+                         hatch == HatchStyle.BackwardDiagonal ||
+                         hatch == HatchStyle.DiagonalCross)
                 ? unchecked((int) 0xFF151515)
                 : Color.Black.ToArgb();
 
