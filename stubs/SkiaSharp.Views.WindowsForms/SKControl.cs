@@ -10,11 +10,6 @@ namespace SkiaSharp.Views.Desktop
 {
     public class SKControl : Control
     {
-        public SKControl()
-        {
-            SetStyle(ControlStyles.ResizeRedraw, true);
-        }
-
         public event EventHandler<SKPaintSurfaceEventArgs> PaintSurface;
 
         protected override void OnPaint(PaintEventArgs e)

@@ -7,11 +7,6 @@ namespace SkiaSharp.Views.Desktop
 {
     public class SKGLControl : Control
     {
-        public SKGLControl()
-        {
-            SetStyle(ControlStyles.ResizeRedraw, true);
-        }
-
         public bool VSync { get; set; }
 
         public event EventHandler<SKPaintGLSurfaceEventArgs> PaintSurface;
