@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Text;
-using System.Text.RegularExpressions;
 
 namespace GdiplusHatchesToSkia.Tests
 {
