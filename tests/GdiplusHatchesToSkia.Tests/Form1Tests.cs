@@ -21,6 +21,10 @@ namespace GdiplusHatchesToSkia.Tests
             Assert.Equal(HatchStyle.Horizontal, list.Items[0]);
             Assert.Equal(HatchStyle.SolidDiamond, list.Items[52]);
             Assert.Equal(0, list.SelectedIndex);
+            var preview = Find<Control>(form, "pnlPreview");
+            Assert.True(Find<Control>(form, "tlpMain").ClientRectangle.Contains(preview.Bounds));
+            Assert.False(list.Bounds.IntersectsWith(preview.Bounds));
+            Assert.False(list.Bounds.IntersectsWith(Find<Control>(form, "cnvSkiaSharp").Bounds));
 
             using var view = Draw(Find<Control>(form, "cnvSkiaSharp"));
             Assert.Contains('#', SkiaTile(view));
