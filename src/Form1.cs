@@ -86,7 +86,7 @@ namespace GdiplusHatchesToSkia
         {
             var pattern = new List<SKPoint>();
 
-            var tiles = new Bitmap(_matrixSize, _matrixSize);
+            using var tiles = new Bitmap(_matrixSize, _matrixSize);
             using var tg = Graphics.FromImage(tiles);
 
             tg.SmoothingMode = SmoothingMode.None;
@@ -252,7 +252,7 @@ namespace GdiplusHatchesToSkia
 
             s.AddRect(r);
 
-            var p = new SKPath();
+            using var p = new SKPath();
 
             foreach (var v in _currentPattern)
             {
@@ -282,10 +282,11 @@ namespace GdiplusHatchesToSkia
 
             var colors = new[] {SKColors.Black, SKColors.Blue};
 
+            using var shader = SKShader.CreateRadialGradient(new SKPoint(r.MidX, r.MidY), r.Width / 2, colors,
+                SKShaderTileMode.Clamp);
             using var b = new SKPaint
             {
-                Shader = SKShader.CreateRadialGradient(new SKPoint(r.MidX, r.MidY), r.Width / 2, colors,
-                    SKShaderTileMode.Clamp)
+                Shader = shader
             };
             // The 2D path effect stamps p at every point of a lattice scaled by _matrixSize,
             // repeating one tile per _matrixSize pixels.
