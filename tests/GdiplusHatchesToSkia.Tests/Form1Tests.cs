@@ -15,6 +15,7 @@ namespace GdiplusHatchesToSkia.Tests
         {
             using var form = Show();
             var list = Find<ListBox>(form, "lstHatches");
+            var skia = Find<Control>(form, "cnvSkiaSharp");
 
             Assert.Equal("GDI+ Patterns to Skia/Skia Canvas Conversion", form.Text);
             Assert.Equal(53, list.Items.Count);
@@ -24,9 +25,9 @@ namespace GdiplusHatchesToSkia.Tests
             var preview = Find<Control>(form, "pnlPreview");
             Assert.True(Find<Control>(form, "tlpMain").ClientRectangle.Contains(preview.Bounds));
             Assert.False(list.Bounds.IntersectsWith(preview.Bounds));
-            Assert.False(list.Bounds.IntersectsWith(Find<Control>(form, "cnvSkiaSharp").Bounds));
+            Assert.False(list.Bounds.IntersectsWith(skia.Bounds));
 
-            using var view = Draw(Find<Control>(form, "cnvSkiaSharp"));
+            using var view = Draw(skia);
             Assert.Contains('#', SkiaTile(view));
             Assert.Equal(PreviewTile(form), SkiaTile(view));
             Assert.Equal(Color.White.ToArgb(), view.GetPixel(Padding / 2, Padding / 2).ToArgb());
