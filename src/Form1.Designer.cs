@@ -38,7 +38,7 @@ namespace GdiplusHatchesToSkia
             this.pnlGdiplus = new System.Windows.Forms.Panel();
             this.cnvSkiaSharp = new SkiaSharp.Views.Desktop.SKControl();
             this.skgSkiaSharp = new SkiaSharp.Views.Desktop.SKGLControl();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.tlpMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -49,7 +49,7 @@ namespace GdiplusHatchesToSkia
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 200F));
-            this.tlpMain.Controls.Add(this.button1, 2, 0);
+            this.tlpMain.Controls.Add(this.btnClose, 2, 0);
             this.tlpMain.Controls.Add(this.chkUseOpenGL, 2, 1);
             this.tlpMain.Controls.Add(this.chkInvertPattern, 2, 2);
             this.tlpMain.Controls.Add(this.lblGdiplusTime, 0, 2);
@@ -187,16 +187,16 @@ namespace GdiplusHatchesToSkia
             this.skgSkiaSharp.VSync = true;
             this.skgSkiaSharp.PaintSurface += new System.EventHandler<SkiaSharp.Views.Desktop.SKPaintGLSurfaceEventArgs>(this.SkiaSharp_PaintSurface);
             // 
-            // button1
+            // btnClose
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Top)));
-            this.button1.Location = new System.Drawing.Point(887, 12);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(43, 23);
-            this.button1.TabIndex = 12;
-            this.button1.Text = "&Close";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.Close_Click);
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Top)));
+            this.btnClose.Location = new System.Drawing.Point(887, 12);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(43, 23);
+            this.btnClose.TabIndex = 12;
+            this.btnClose.Text = "&Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.Close_Click);
             // 
             // Form1
             // 
@@ -214,7 +214,7 @@ namespace GdiplusHatchesToSkia
 
         #endregion
 
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.ListBox lstHatches;
         private System.Windows.Forms.Panel pnlPreview;
         private System.Windows.Forms.Panel pnlGdiplus;

@@ -138,7 +138,7 @@ namespace GdiplusHatchesToSkia.Tests
         {
             var form = Show();
 
-            Find<Button>(form, "button1").PerformClick();
+            Find<Button>(form, "btnClose").PerformClick();
 
             Assert.True(form.IsDisposed);
         }
