@@ -25,7 +25,7 @@ namespace GdiplusHatchesToSkia
             // The list index must equal the enum value, because RebuildPreviews and Gdiplus_Paint
             // cast SelectedIndex back to HatchStyle; this holds only while the styles from
             // Horizontal to SolidDiamond are numbered without gaps.
-            for (var hatch = HatchStyle.Horizontal; (int) hatch <= (int) HatchStyle.SolidDiamond; hatch++)
+            for (var hatch = HatchStyle.Horizontal; hatch <= HatchStyle.SolidDiamond; hatch++)
             {
                 lstHatches.Items.Add(hatch);
             }
